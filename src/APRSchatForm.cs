@@ -36,12 +36,12 @@ namespace BlueDV
 
         private void sendAPRSMessage()
         {
-            // The addressee is padded to 8 characters and followed by " :", so the addressee field
+            // The addressee is padded to 9 characters and followed by ":", so the addressee field
             // is nine characters wide before the colon. For example, "N0CALL" becomes "N0CALL
-            // :". Calls longer than 8 characters are not cut.
+            // :". Calls longer than 9 characters are not cut.
             APRSClient.send(information.myCall + "-G>APRS,TCPIP*,qAC,SIXTH::"
-                + calltextBox.Text.PadRight(8)
-                + " :" + MessagetextBox.Text + "\n");
+                + calltextBox.Text.PadRight(9)
+                + ":" + MessagetextBox.Text + "\n");
             ChattextBox.AppendText("[ " + System.DateTime.Now + " " + information.myCall + "-G ] " + MessagetextBox.Text +  "\r\n");
             information.APRSChatText += "[ " + System.DateTime.Now + " " + information.myCall + "-G ] " + MessagetextBox.Text + "\r\n";
             MessagetextBox.Text = "";

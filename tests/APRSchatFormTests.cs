@@ -101,6 +101,9 @@ public class APRSchatFormTests : IDisposable
         Assert.EndsWith("N0CALL-G ] hello\r\n", textBox("ChattextBox").Text);
         Assert.EndsWith("N0CALL-G ] hello\r\n", information.APRSChatText);
         Assert.Equal("", textBox("MessagetextBox").Text);
+
+        enter("EX4MPLE-G", "hi");
+        assertSent("N0CALL-G>APRS,TCPIP*,qAC,SIXTH::EX4MPLE-G:hi\n");
     }
 
     [Fact]
