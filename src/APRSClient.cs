@@ -82,9 +82,10 @@ namespace BlueDV
             }
             String text = line.Substring(header + 12);
             // '{' starts the message number.
-            if (text.IndexOf('{') >= 0)
+            int id = text.IndexOf('{');
+            if (id >= 0)
             {
-                text = text.Substring(0, text.IndexOf('{'));
+                text = text.Substring(0, id);
             }
             StatusChat = "[ " + DateTime.Now + " " + line.Substring(0, source) + " ] " + text + "\r\n";
             information.APRSChatText += StatusChat;
