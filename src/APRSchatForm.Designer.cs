@@ -116,7 +116,7 @@ namespace BlueDV
             this.Name = "APRSchatForm";
             this.Text = "BlueDV APRS chat by Sam EX4MPL";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.APRSchatForm_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.APRSchatForm_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

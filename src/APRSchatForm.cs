@@ -12,7 +12,7 @@ namespace BlueDV
         private EventHandler statusChatHandler;
 
         private delegate void SetTextCallback(string text);
-        private void Form1_Load(object sender, EventArgs e)
+        private void APRSchatForm_Load(object sender, EventArgs e)
         {
 
             // Load runs after the constructor, so the shared chat history replaces the text set
