@@ -137,15 +137,15 @@ namespace BlueDV
         /// </summary>
         private void messageKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar.CompareTo((char)'|') == 0)
+            if (e.KeyChar.CompareTo('|') == 0)
             {
                 e.Handled = true;
             }
-            if (e.KeyChar.CompareTo((char)'~') == 0)
+            if (e.KeyChar.CompareTo('~') == 0)
             {
                 e.Handled = true;
             }
-            if (e.KeyChar.CompareTo((char)'{') == 0)
+            if (e.KeyChar.CompareTo('{') == 0)
             {
                 e.Handled = true;
             }
