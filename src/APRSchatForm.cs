@@ -84,8 +84,7 @@ namespace BlueDV
                 // Invoke to the thread that owns the control.
                 if (ChattextBox.InvokeRequired)
                 {
-                    SetTextCallback d = new SetTextCallback(SetChatText);
-                    this.Invoke(d, new object[] { text });
+                    this.Invoke(new SetTextCallback(SetChatText), new object[] { text });
                 }
                 else
                 {
