@@ -36,8 +36,8 @@ namespace BlueDV
         private void sendAPRSMessage()
         {
             // The addressee is padded to 9 characters and followed by ":", so the addressee field
-            // is nine characters wide before the colon. For example, "N0CALL" becomes "N0CALL
-            // :". Calls longer than 9 characters are not cut.
+            // is nine characters wide before the colon. For example, "N0CALL" becomes
+            // "N0CALL   :". Calls longer than 9 characters are not cut.
             APRSClient.send(information.myCall + "-G>APRS,TCPIP*,qAC,SIXTH::"
                 + calltextBox.Text.PadRight(9)
                 + ":" + MessagetextBox.Text + "\n");
